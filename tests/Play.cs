@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The engine's state is global, as in Unity, so the tests take turns.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the program as a player would, with its prefs in a file of the tests' own.
+/// </summary>
+static class Play
+{
+    static readonly string prefs = Path.Combine(AppContext.BaseDirectory, "tests.prefs");
+
+    // savedPrefs is what the prefs file holds at the start; null keeps what the last run saved.
+    public static Host Start(string savedPrefs = "")
+    {
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        if (savedPrefs != null)
+        {
+            File.WriteAllText(prefs, savedPrefs);
+        }
+        return new Host();
+    }
+
+    public static int Scene => SceneManager.GetActiveScene().buildIndex;
+
+    public static GameObject[] Tagged(string tag) => GameObject.FindGameObjectsWithTag(tag);
+
+    public static T Find<T>() => Engine.Active().SelectMany(go => go.components.OfType<T>()).First();
+
+    // Taps the object's screen pixel, as the screen shows it.
+    public static void Tap(Host host, GameObject target)
+    {
+        Vector3 pixel = Camera.main.WorldToScreenPoint(target.transform.position);
+        host.Do(FormattableString.Invariant($"tap {pixel.x} {pixel.y}"));
+    }
+}
