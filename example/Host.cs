@@ -13,6 +13,8 @@ using UnityEngine.UI;
 public class Host
 {
     public const float FrameLength = 0.02f;
+    // Input is taken in the next frame, and the frame after shows what it did or the scene it loaded.
+    const float InputFrames = 2 * FrameLength;
 
     public Host()
     {
@@ -48,12 +50,12 @@ public class Host
         else if (command == "tap" && words.Length == 3 && Number(words[1], out float x) && Number(words[2], out float y))
         {
             Input.Tap(new Vector2(x, y));
-            Run(FrameLength);
+            Run(InputFrames);
         }
         else if (command == "key" && words.Length == 2 && Enum.TryParse(words[1], out KeyCode key))
         {
             Input.PressKey(key);
-            Run(FrameLength);
+            Run(InputFrames);
         }
         else if (command == "click" && words.Length == 2)
         {
@@ -65,7 +67,7 @@ public class Host
             else
             {
                 button.onClick();
-                Run(FrameLength);
+                Run(InputFrames);
             }
         }
         else
@@ -80,15 +82,9 @@ public class Host
         return float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
     }
 
-    // A scene that the last frame loaded gets its first frame too, so that it shows.
     static void Run(float seconds)
     {
-        bool loaded = false;
         for (int frames = (int)Math.Round(seconds / FrameLength); frames > 0 && Engine.running; frames--)
-        {
-            loaded = Engine.Step(FrameLength);
-        }
-        if (loaded && Engine.running)
         {
             Engine.Step(FrameLength);
         }

@@ -32,6 +32,8 @@ static class Play
 
     public static T Find<T>() => Engine.Active().SelectMany(go => go.components.OfType<T>()).First();
 
+    public static AudioSource Sound(string name) => Engine.scene.First(go => go.name == name).GetComponent<AudioSource>();
+
     // Taps the object's screen pixel, as the screen shows it.
     public static void Tap(Host host, GameObject target)
     {

@@ -35,9 +35,8 @@ namespace UnityEngine
             touching.Clear();
         }
 
-        // Start for new components, physics, Update, end-of-frame destroys, then a pending scene load;
-        // true when a scene was loaded.
-        public static bool Step(float frameLength)
+        // Start for new components, physics, Update, end-of-frame destroys, then a pending scene load.
+        public static void Step(float frameLength)
         {
             Time.deltaTime = frameLength * Time.timeScale;
             Input.BeginFrame();
@@ -57,7 +56,7 @@ namespace UnityEngine
             }
             destroyed.Clear();
             Input.EndFrame();
-            return SceneManager.LoadPending();
+            SceneManager.LoadPending();
         }
 
         static IEnumerable<Component> Components()

@@ -26,17 +26,15 @@ namespace UnityEngine.SceneManagement
             return new Scene { buildIndex = active };
         }
 
-        internal static bool LoadPending()
+        internal static void LoadPending()
         {
-            if (!pending.HasValue)
+            if (pending.HasValue)
             {
-                return false;
+                active = pending.Value;
+                pending = null;
+                Engine.Clear();
+                builders[active]();
             }
-            active = pending.Value;
-            pending = null;
-            Engine.Clear();
-            builders[active]();
-            return true;
         }
     }
 }
