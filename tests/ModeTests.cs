@@ -8,6 +8,7 @@ public class ModeTests
 {
     [Theory]
     [InlineData("startGame", "hpText: HP : 100 %")]
+    [InlineData("startGame1", "timeText: TL : 95 S")]
     public void StartShowsTheGaugeNoPointsAndPlaysTheMusic(string start, string gauge)
     {
         Host host = Play.Start();
@@ -21,6 +22,7 @@ public class ModeTests
     // A bird reaches the far edge some 11 s after it is born.
     [Theory]
     [InlineData("startGame", "morhuhn", "morhuhn1", "HP : 80 %")]
+    [InlineData("startGame1", "morhuhn3", "morhuhn5", "TL : 82 S")]
     public void BirdsFlyAcrossOnFiveRowsAndLeaveAtTheFarEdgeWithTheEdgeSound(string start, string fromLeft, string fromRight, string gauge)
     {
         Host host = Play.Start();
@@ -42,6 +44,7 @@ public class ModeTests
 
     [Theory]
     [InlineData("startGame", "morhuhn1")]
+    [InlineData("startGame1", "morhuhn5")]
     public void TappingABirdScoresAndTheBestIsSavedAtOnce(string start, string tag)
     {
         Host host = Play.Start();
@@ -60,6 +63,7 @@ public class ModeTests
 
     [Theory]
     [InlineData("startGame", 1, "HP : 100 %")]
+    [InlineData("startGame1", 2, "TL : 95 S")]
     public void PauseStopsTimeAndResumesRestartGoToMenuAndExit(string start, int scene, string fresh)
     {
         Host host = Play.Start();
@@ -93,6 +97,7 @@ public class ModeTests
 
     [Theory]
     [InlineData("startGame")]
+    [InlineData("startGame1")]
     public void MuteSilencesTheThreeSourcesAndOnSoundsRestoresThem(string start)
     {
         Host host = Play.Start();
