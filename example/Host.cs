@@ -90,7 +90,7 @@ public class Host
         }
     }
 
-    static IEnumerable<T> Shown<T>()
+    public static IEnumerable<T> Shown<T>()
     {
         return Engine.Active().SelectMany(go => go.components.OfType<T>());
     }

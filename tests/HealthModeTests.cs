@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -7,8 +8,7 @@ public class HealthModeTests
     [Fact]
     public void PickupsFallATapGivesTenHpAndAMissedOneLeavesWithTheEdgeSound()
     {
-        Host host = Play.Start();
-        host.Do("click startGame");
+        Host host = Play.Click("startGame");
         host.Do("wait 7");
         Assert.InRange(Play.Tagged("HP")[0].transform.position.y, 2f, 5f);
         host.Do("wait 2.5");
@@ -16,27 +16,11 @@ public class HealthModeTests
         Assert.Contains("sound morhuhnSound: playing", host.Screen());
 
         host.Do("wait 2");
-        Play.Find<gameManager>().hp = 50;
+        Host.Shown<gameManager>().First().hp = 50;
         Play.Tap(host, Play.Tagged("HP")[0]);
         Assert.Empty(Play.Tagged("HP"));
         Assert.Contains("HP : 60 %", host.Screen());
         Assert.Contains("sound shot: playing", host.Screen());
-    }
-
-    [Fact]
-    public void AtZeroHpTheGameIsOverAndTimeStandsStill()
-    {
-        Host host = Play.Start();
-        host.Do("click startGame");
-        host.Do("wait 25");
-        string screen = host.Screen();
-        Assert.Contains("time scale 0", screen);
-        Assert.Contains("HP : 0 %", screen);
-        Assert.Contains("gameOverText: Game Over", screen);
-        Assert.Contains("buttons: pauseGame Mute OnSounds restartGame goToMenu exitGame", screen);
-        Assert.Contains("sound morhuhnMusic: stopped", screen);
-        Assert.Empty(Play.Tagged("morhuhn"));
-        Assert.Empty(Play.Tagged("morhuhn1"));
     }
 
     [Fact]
@@ -51,9 +35,8 @@ public class HealthModeTests
     [Fact]
     public void HpIsCappedAt100AndShownNoLowerThan0()
     {
-        Host host = Play.Start();
-        host.Do("click startGame");
-        gameManager gm = Play.Find<gameManager>();
+        Host host = Play.Click("startGame");
+        gameManager gm = Host.Shown<gameManager>().First();
         gm.hp = 95;
         gm.addHP();
         Assert.Equal(100, gm.hp);

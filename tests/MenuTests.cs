@@ -11,8 +11,7 @@ public class MenuTests
     [InlineData("about", 4)]
     public void MenuButtonsLoadTheirScenesAndMainMenuComesBack(string button, int scene)
     {
-        Host host = Play.Start();
-        host.Do("click " + button);
+        Host host = Play.Click(button);
         Assert.Equal(scene, Play.Scene);
         if (scene > 2)
         {

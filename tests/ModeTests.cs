@@ -11,8 +11,7 @@ public class ModeTests
     [InlineData("startGame1", "timeText: TL : 95 S")]
     public void StartShowsTheGaugeNoPointsAndPlaysTheMusic(string start, string gauge)
     {
-        Host host = Play.Start();
-        host.Do("click " + start);
+        Host host = Play.Click(start);
         string screen = host.Screen();
         Assert.Contains(gauge, screen);
         Assert.Contains("pText: P : 0", screen);
@@ -25,8 +24,7 @@ public class ModeTests
     [InlineData("startGame1", "morhuhn3", "morhuhn5", "TL : 82 S")]
     public void BirdsFlyAcrossOnFiveRowsAndLeaveAtTheFarEdgeWithTheEdgeSound(string start, string fromLeft, string fromRight, string gauge)
     {
-        Host host = Play.Start();
-        host.Do("click " + start);
+        Host host = Play.Click(start);
         host.Do("wait 10");
         GameObject[] birds = Play.Tagged(fromLeft).Concat(Play.Tagged(fromRight)).ToArray();
         Assert.All(birds, bird => Assert.Contains(bird.transform.position.y, new[] { -2f, -1f, 0f, 1f, 2f }));
@@ -47,8 +45,7 @@ public class ModeTests
     [InlineData("startGame1", "morhuhn5")]
     public void TappingABirdScoresAndTheBestIsSavedAtOnce(string start, string tag)
     {
-        Host host = Play.Start();
-        host.Do("click " + start);
+        Host host = Play.Click(start);
         host.Do("wait 4");
         host.Do("tap 640 700");
         Assert.Contains("P : 0", host.Screen());
@@ -61,13 +58,29 @@ public class ModeTests
         Assert.Contains("maxScore: 20", Play.Start(null).Screen());
     }
 
+    // Ten birds reach the edges by 20 s; the time runs out at 95 s.
+    [Theory]
+    [InlineData("startGame", "wait 25", new[] { "HP : 0 %", "gameOverText: Game Over" }, "morhuhn", "morhuhn1")]
+    [InlineData("startGame1", "wait 96", new[] { "gameOverText1: Game Over" }, "morhuhn3", "morhuhn5")]
+    public void AtTheEndTheGameIsOverAndTimeStandsStill(string start, string wait, string[] shown, string fromLeft, string fromRight)
+    {
+        Host host = Play.Click(start);
+        host.Do(wait);
+        string screen = host.Screen();
+        Assert.All(shown, text => Assert.Contains(text, screen));
+        Assert.Contains("time scale 0", screen);
+        Assert.Contains("buttons: pauseGame Mute OnSounds restartGame goToMenu exitGame", screen);
+        Assert.Contains("sound morhuhnMusic: stopped", screen);
+        Assert.Empty(Play.Tagged(fromLeft));
+        Assert.Empty(Play.Tagged(fromRight));
+    }
+
     [Theory]
     [InlineData("startGame", 1, "HP : 100 %")]
     [InlineData("startGame1", 2, "TL : 95 S")]
     public void PauseStopsTimeAndResumesRestartGoToMenuAndExit(string start, int scene, string fresh)
     {
-        Host host = Play.Start();
-        host.Do("click " + start);
+        Host host = Play.Click(start);
         host.Do("wait 4");
         host.Do("click pauseGame");
         string paused = host.Screen();
@@ -100,8 +113,7 @@ public class ModeTests
     [InlineData("startGame1")]
     public void MuteSilencesTheThreeSourcesAndOnSoundsRestoresThem(string start)
     {
-        Host host = Play.Start();
-        host.Do("click " + start);
+        Host host = Play.Click(start);
         host.Do("click Mute");
         Assert.Equal(3, Regex.Matches(host.Screen(), "volume 0").Count);
         host.Do("click OnSounds");

@@ -26,11 +26,17 @@ static class Play
         return new Host();
     }
 
+    // A fresh start, then a click on a menu button.
+    public static Host Click(string button)
+    {
+        Host host = Start();
+        host.Do("click " + button);
+        return host;
+    }
+
     public static int Scene => SceneManager.GetActiveScene().buildIndex;
 
     public static GameObject[] Tagged(string tag) => GameObject.FindGameObjectsWithTag(tag);
-
-    public static T Find<T>() => Engine.Active().SelectMany(go => go.components.OfType<T>()).First();
 
     public static AudioSource Sound(string name) => Engine.scene.First(go => go.name == name).GetComponent<AudioSource>();
 

@@ -8,8 +8,7 @@ public class TimedModeTests
     [Fact]
     public void ClocksFallATapAddsTenSecondsAndAMissedOneLeavesWithTheEdgeSound()
     {
-        Host host = Play.Start();
-        host.Do("click startGame1");
+        Host host = Play.Click("startGame1");
         host.Do("wait 17");
         Play.Tap(host, Play.Tagged("clock")[0]);
         Assert.Empty(Play.Tagged("clock"));
@@ -22,21 +21,6 @@ public class TimedModeTests
         host.Do("wait 1");
         Assert.Empty(Play.Tagged("clock"));
         Assert.Contains("sound morhuhnSound: playing", host.Screen());
-    }
-
-    [Fact]
-    public void WhenTheTimeRunsOutTheGameIsOverAndTimeStandsStill()
-    {
-        Host host = Play.Start();
-        host.Do("click startGame1");
-        host.Do("wait 96");
-        string screen = host.Screen();
-        Assert.Contains("time scale 0", screen);
-        Assert.Contains("gameOverText1: Game Over", screen);
-        Assert.Contains("buttons: pauseGame Mute OnSounds restartGame goToMenu exitGame", screen);
-        Assert.Contains("sound morhuhnMusic: stopped", screen);
-        Assert.Empty(Play.Tagged("morhuhn3"));
-        Assert.Empty(Play.Tagged("morhuhn5"));
     }
 
     [Fact]
