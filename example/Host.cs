@@ -92,7 +92,7 @@ public class Host
 
     public static IEnumerable<T> Shown<T>()
     {
-        return Engine.Active().SelectMany(go => go.components.OfType<T>());
+        return Engine.Components().OfType<T>();
     }
 
     // Texts, buttons, tagged objects at their screen pixels, and sound sources.

@@ -10,7 +10,6 @@ namespace UnityEngine
     {
         public static readonly List<GameObject> scene = new List<GameObject>();
         internal static readonly List<Object> destroyed = new List<Object>();
-        static readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
         public static bool running;
 
         // A fresh start of the program: prefs read from their file, scene 0 loaded.
@@ -32,7 +31,7 @@ namespace UnityEngine
         {
             scene.Clear();
             destroyed.Clear();
-            touching.Clear();
+            Physics2D.touching.Clear();
         }
 
         // Start for new components, physics, Update, end-of-frame destroys, then a pending scene load.
@@ -59,7 +58,7 @@ namespace UnityEngine
             SceneManager.LoadPending();
         }
 
-        static IEnumerable<Component> Components()
+        public static IEnumerable<Component> Components()
         {
             return Active().SelectMany(go => go.components);
         }
@@ -69,26 +68,6 @@ namespace UnityEngine
         {
             MethodInfo method = component.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             method?.Invoke(component, args);
-        }
-
-        // Pairs of colliders that overlap now and did not in the last frame.
-        internal static List<(Collider2D, Collider2D)> NewOverlaps(List<Collider2D> colliders)
-        {
-            List<(Collider2D, Collider2D)> now = new List<(Collider2D, Collider2D)>();
-            for (int i = 0; i < colliders.Count; i++)
-            {
-                for (int j = i + 1; j < colliders.Count; j++)
-                {
-                    if (colliders[i].Overlaps(colliders[j]))
-                    {
-                        now.Add((colliders[i], colliders[j]));
-                    }
-                }
-            }
-            List<(Collider2D, Collider2D)> begun = now.Where(pair => !touching.Contains(pair)).ToList();
-            touching.Clear();
-            touching.UnionWith(now);
-            return begun;
         }
     }
 

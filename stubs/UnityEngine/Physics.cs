@@ -42,6 +42,7 @@ namespace UnityEngine
     public static class Physics2D
     {
         public static Vector2 gravity = new Vector2(0f, -9.81f);
+        internal static readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
 
         // The hit holds the active collider whose box holds the point.
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
@@ -62,11 +63,31 @@ namespace UnityEngine
                 body.velocity = (Vector3)body.velocity + (Vector3)gravity * (body.gravityScale * Time.deltaTime);
                 body.transform.position = body.transform.position + (Vector3)body.velocity * Time.deltaTime;
             }
-            foreach ((Collider2D a, Collider2D b) in Engine.NewOverlaps(Colliders()))
+            foreach ((Collider2D a, Collider2D b) in NewOverlaps(Colliders()))
             {
                 Touch(a, b);
                 Touch(b, a);
             }
+        }
+
+        // Pairs of colliders that overlap now and did not in the last frame.
+        static List<(Collider2D, Collider2D)> NewOverlaps(List<Collider2D> colliders)
+        {
+            List<(Collider2D, Collider2D)> now = new List<(Collider2D, Collider2D)>();
+            for (int i = 0; i < colliders.Count; i++)
+            {
+                for (int j = i + 1; j < colliders.Count; j++)
+                {
+                    if (colliders[i].Overlaps(colliders[j]))
+                    {
+                        now.Add((colliders[i], colliders[j]));
+                    }
+                }
+            }
+            List<(Collider2D, Collider2D)> begun = now.Where(pair => !touching.Contains(pair)).ToList();
+            touching.Clear();
+            touching.UnionWith(now);
+            return begun;
         }
 
         static void Touch(Collider2D self, Collider2D other)
