@@ -67,11 +67,11 @@ public class gameManager : MonoBehaviour
             // Pressing D wipes all saved preferences, including the best score.
             PlayerPrefs.DeleteAll();
         }
-        // Each new touch this frame is handled, so several fingers can hit several birds at once.
+        // New touches count only while time runs; several fingers can hit several birds at once.
         for (int i = 0; i < Input.touchCount; i++)
         {
             Touch touch = Input.GetTouch(i);
-            if (touch.phase == TouchPhase.Began)
+            if (touch.phase == TouchPhase.Began && Time.timeScale > 0f)
             {
                 Camera cam = Camera.main;
                 Touch Touch = Input.GetTouch(i);

@@ -83,11 +83,11 @@ public class gameManager3 : MonoBehaviour
             PlayerPrefs.DeleteAll();
         }
 
-        // Every touch that began this frame is tested, allowing multi-finger hits.
+        // Every touch that began this frame is tested while time runs, allowing multi-finger hits.
         for (int i = 0; i < Input.touchCount; i++)
         {
             Touch touch = Input.GetTouch(i);
-            if (touch.phase == TouchPhase.Began)
+            if (touch.phase == TouchPhase.Began && Time.timeScale > 0f)
             {
                 Camera cam = Camera.main;
                 Touch Touch = Input.GetTouch(i);

@@ -76,9 +76,9 @@ public class ModeTests
     }
 
     [Theory]
-    [InlineData("startGame", 1, "HP : 100 %")]
-    [InlineData("startGame1", 2, "TL : 95 S")]
-    public void PauseStopsTimeAndResumesRestartGoToMenuAndExit(string start, int scene, string fresh)
+    [InlineData("startGame", 1, "HP : 100 %", "morhuhn")]
+    [InlineData("startGame1", 2, "TL : 95 S", "morhuhn3")]
+    public void PauseStopsTimeAndTapsAndResumesRestartGoToMenuAndExit(string start, int scene, string fresh, string tag)
     {
         Host host = Play.Click(start);
         host.Do("wait 4");
@@ -87,6 +87,7 @@ public class ModeTests
         Assert.Contains("time scale 0", paused);
         Assert.Contains("buttons: pauseGame Mute OnSounds restartGame goToMenu exitGame", paused);
         Assert.Contains("sound morhuhnMusic: stopped", paused);
+        Play.Tap(host, Play.Tagged(tag)[0]);
         host.Do("wait 1");
         Assert.Equal(paused, host.Screen());
         host.Do("click pauseGame");
