@@ -74,8 +74,7 @@ public class gameManager : MonoBehaviour
             if (touch.phase == TouchPhase.Began && Time.timeScale > 0f)
             {
                 Camera cam = Camera.main;
-                Touch Touch = Input.GetTouch(i);
-                Vector2 pos = cam.ScreenToWorldPoint(Touch.position);
+                Vector2 pos = cam.ScreenToWorldPoint(touch.position);
                 // A zero-direction ray tests only the collider under the tapped point.
                 RaycastHit2D hit = Physics2D.Raycast(pos, Vector2.zero);
                     if (hit.collider != null)

@@ -90,8 +90,7 @@ public class gameManager3 : MonoBehaviour
             if (touch.phase == TouchPhase.Began && Time.timeScale > 0f)
             {
                 Camera cam = Camera.main;
-                Touch Touch = Input.GetTouch(i);
-                Vector2 pos = cam.ScreenToWorldPoint(Touch.position);
+                Vector2 pos = cam.ScreenToWorldPoint(touch.position);
                 RaycastHit2D hit = Physics2D.Raycast(pos, Vector2.zero);
                 if (hit.collider != null)
                 {
