@@ -43,8 +43,8 @@ public class gameManager : MonoBehaviour
 
             sm1.morhuhnMusic.Stop();
             // Clears every remaining bird of both tags once health runs out.
-            Destroy();
-            Destroy1();
+            destroyAllMorhuhn();
+            destroyAllMorhuhn1();
         }
         hpText.text = "HP : " + hp + " %";
 		pText.text = "P : " + points;
@@ -165,10 +165,9 @@ public class gameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Destroys every object tagged morhuhn; name clashes with Object.Destroy overloads only by
-    /// arity.
+    /// Destroys every object tagged morhuhn.
     /// </summary>
-    void Destroy()
+    void destroyAllMorhuhn()
     {
         GameObject[] clones = GameObject.FindGameObjectsWithTag("morhuhn");
         //The below code loops through the list and destroys each element   
@@ -176,7 +175,7 @@ public class gameManager : MonoBehaviour
             Destroy(clone);
     }
 
-    void Destroy1()
+    void destroyAllMorhuhn1()
     {
         GameObject[] clones = GameObject.FindGameObjectsWithTag("morhuhn1");
         foreach (GameObject clone in clones)

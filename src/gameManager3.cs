@@ -58,8 +58,8 @@ public class gameManager3 : MonoBehaviour
             gameOver = true;
 
             sm51.morhuhnMusic.Stop();
-            Destroy3();
-            Destroy5();
+            destroyAllMorhuhn3();
+            destroyAllMorhuhn5();
         }
 
         // The "0,0" format pads to two digits and rounds, so 9.4 shows as 09.
@@ -175,7 +175,7 @@ public class gameManager3 : MonoBehaviour
     /// <summary>
     /// Clears remaining left-spawned birds when time runs out.
     /// </summary>
-    void Destroy3()
+    void destroyAllMorhuhn3()
     {
         GameObject[] clones = GameObject.FindGameObjectsWithTag("morhuhn3");
         //The below code loops through the list and destroys each element 
@@ -186,7 +186,7 @@ public class gameManager3 : MonoBehaviour
     /// <summary>
     /// Clears remaining right-spawned birds when time runs out.
     /// </summary>
-    void Destroy5()
+    void destroyAllMorhuhn5()
     {
         GameObject[] clones = GameObject.FindGameObjectsWithTag("morhuhn5");
         //The below code loops through the list and destroys each element 
